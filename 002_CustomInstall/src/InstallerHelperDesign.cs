@@ -1,0 +1,38 @@
+namespace CustomInstall
+{
+  partial class InstallerHelper
+  {
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+    protected override void Dispose(bool disposing)
+    {
+      // components stays null until InitializeComponent runs, so the guard skips it then.
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      // Base cleanup runs whether or not disposing is true.
+      base.Dispose(disposing);
+    }
+
+    #region Component Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      this.components = new System.ComponentModel.Container();
+    }
+
+    #endregion
+  }
+}
