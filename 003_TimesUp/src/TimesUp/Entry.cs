@@ -67,9 +67,9 @@ namespace TimesUp
                     // always has a key to read from.
                     RegistryKey Key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Internet Settings");
                     // The stored code packs two choices: the first digit picks the language (1
-                    // English, 2 Hebrew) and the last digit picks tracing (0 file only, 1 neither,
-                    // 2 file only). For example, "102" means English with the trace file on. A
-                    // missing value reads as "1", which falls to the default case.
+                    // English, 2 Hebrew) and the last digit picks tracing (0 file, 1 dialog,
+                    // 2 file and dialog). For example, "102" means English with the trace file and
+                    // dialog on. A missing value reads as "1", which falls to the default case.
                     LANG = Key.GetValue("TimesUpLanguage", "1").ToString();
                     switch (LANG)
                     {
@@ -88,27 +88,27 @@ namespace TimesUp
                         case "101":
                             {
                                 LANG = "ENGLISH";
-                                TRACEDIALOG = false;
+                                TRACEDIALOG = true;
                                 break;
                             }
                         case "201":
                             {
                                 LANG = "HEBREW";
-                                TRACEDIALOG = false;
+                                TRACEDIALOG = true;
                                 break;
                             }
                         case "102":
                             {
                                 LANG = "ENGLISH";
                                 TRACEFILE = true;
-                                TRACEDIALOG = false;
+                                TRACEDIALOG = true;
                                 break;
                             }
                         case "202":
                             {
                                 LANG = "HEBREW";
                                 TRACEFILE = true;
-                                TRACEDIALOG = false;
+                                TRACEDIALOG = true;
                                 break;
                             }
                         default:
@@ -121,16 +121,15 @@ namespace TimesUp
                                 break;
                             }
                     }
-
-                    SYSTEMNAME = (LANG == "HEBREW") ? "פסק זמן" : "Pesek Zman";
                 }
                 else
                 {
-                    // With command-line arguments, the registry is not read at all. SYSTEMNAME
-                    // stays null and both trace flags keep their false defaults, so Trace writes
-                    // nothing unless called with force.
+                    // With command-line arguments, the registry is not read at all. Both trace
+                    // flags keep their false defaults, so Trace writes nothing unless called with
+                    // force.
                     LANG = "HEBREW";
                 }
+                SYSTEMNAME = (LANG == "HEBREW") ? "פסק זמן" : "Pesek Zman";
                 // Before this line, TRACEFILE has already been set from the registry code, so this
                 // entry is only logged when tracing is on.
                 Trace("**** Launch System 1. DATAFILE = " + DATAFILE + "  LOGFILE= " + TEMPFILE + " ****");
