@@ -180,14 +180,16 @@ namespace TimesUp.Tests
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
-        // Lets the program run for a while: its timers tick, as they would while the user waits.
+        // Lets the program run for a while, as while the user waits: a modal pause off screen keeps
+        // the message loop going (DoEvents would not return while the tray animation is due).
         public static void Wait(int milliseconds)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
+            using (Form pause = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-300, -300), Size = new System.Drawing.Size(1, 1) })
+            using (Timer end = new Timer { Interval = milliseconds })
             {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                end.Tick += (s, e) => { end.Stop(); pause.Close(); };
+                end.Start();
+                pause.ShowDialog();
             }
         }
 
