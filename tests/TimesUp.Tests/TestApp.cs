@@ -83,6 +83,16 @@ namespace TimesUp.Tests
             {
                 script(form);
             }, true);
+            // A window that nothing answers would hang the run: after a minute every window is closed.
+            Timer limit = new Timer { Interval = 60000 };
+            limit.Tick += (s, e) =>
+            {
+                limit.Stop();
+                failure = failure ?? new TimeoutException("windows left open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+                foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray()) open.Close();
+            };
+            watchers.Add(limit);
+            limit.Start();
             Entry.EntryPoint(args);
             foreach (Timer timer in watchers)
             {
