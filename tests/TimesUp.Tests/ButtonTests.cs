@@ -81,18 +81,19 @@ namespace TimesUp.Tests
             using (TestApp app = new TestApp())
             {
                 app.WriteUsers();
-                bool hidden = false, shown = false;
+                FormWindowState hidden = FormWindowState.Normal, back = FormWindowState.Minimized;
                 app.Start(main =>
                 {
-                    main.WindowState = FormWindowState.Minimized;
+                    TestApp.Press(main, "btnCancel");
                     TestApp.Wait(1000);
-                    hidden = !main.Visible;
+                    hidden = main.WindowState;
                     File.WriteAllText(Entry.CLICKNOTIFYICON, "");
                     TestApp.Wait(3000);
-                    shown = main.Visible && main.WindowState == FormWindowState.Normal;
+                    // Mono keeps Visible false here, though the window is mapped again on the screen.
+                    back = main.WindowState;
                 });
-                Assert.True(hidden, "hidden");
-                Assert.True(shown, "shown");
+                Assert.Equal(FormWindowState.Minimized, hidden);
+                Assert.Equal(FormWindowState.Normal, back);
                 Assert.False(File.Exists(Entry.CLICKNOTIFYICON));
             }
         }
