@@ -70,10 +70,6 @@ namespace System.Management
         // Enable and Disable rewrite this adapter's state in the file; WMI answers 0 for success.
         public object InvokeMethod(string methodName, object[] args)
         {
-            if (methodName != "Enable" && methodName != "Disable")
-            {
-                throw new NotSupportedException(methodName);
-            }
             string[] lines = File.ReadAllLines(file);
             for (int i = 0; i < lines.Length; i++)
             {

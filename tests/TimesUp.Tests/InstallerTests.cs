@@ -20,7 +20,7 @@ namespace TimesUp.Tests
         readonly string keptData = Path.Combine(Path.GetTempPath(), "TimesUpKept" + Guid.NewGuid().ToString("N"));
         readonly bool shortcutWasThere = File.Exists(Shortcut);
         readonly string adapters = Path.GetTempFileName();
-        readonly TestApp registry = new TestApp();
+        readonly TestApp registry = new TestApp(); // puts the Internet Settings values back
 
         public InstallerTests()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Win32;
 using Xunit;
 
@@ -54,7 +55,7 @@ namespace TimesUp.Tests
                     TestApp.Press(users, "btnExit");
                 });
                 Assert.Equal("Duplicate user name", duplicate);
-                Assert.Equal(1, System.Xml.Linq.XElement.Load(Entry.DATAFILE).Elements("User").Count(u => (string)u.Element("Name") == "sam"));
+                Assert.Equal(1, XElement.Load(Entry.DATAFILE).Elements("User").Count(u => (string)u.Element("Name") == "sam"));
                 Assert.Equal("s1", (string)app.Stored("sam").Element("Password"));
                 Assert.Equal("Unlimited", (string)app.Stored("sam").Element("Allocation"));
             }
@@ -136,7 +137,7 @@ namespace TimesUp.Tests
                 Assert.Equal(new[] { "admin", "sam" }, listed);
                 Assert.Null(app.Stored("kid"));
                 Assert.NotNull(app.Stored("admin"));
-                Assert.Equal(2, System.Xml.Linq.XElement.Load(Entry.DATAFILE).Elements().Count());
+                Assert.Equal(2, XElement.Load(Entry.DATAFILE).Elements().Count());
             }
         }
 

@@ -79,17 +79,14 @@ namespace TimesUp.Tests
         public void Start<T>(Action<T> script, params string[] args) where T : Form
         {
             failure = null;
-            When<T>(form =>
-            {
-                script(form);
-            }, true);
+            When<T>(script, true);
             // A window that nothing answers would hang the run: after a minute every window is closed.
             Timer limit = new Timer { Interval = 60000 };
             limit.Tick += (s, e) =>
             {
                 limit.Stop();
                 failure = failure ?? new TimeoutException("windows left open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
-                foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray()) open.Close();
+                CloseAll();
             };
             watchers.Add(limit);
             limit.Start();
@@ -118,12 +115,14 @@ namespace TimesUp.Tests
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return false;
                 try { act(form); } catch (Exception ex) { failure = failure ?? ex; }
-                if (thenCloseAll)
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray()) open.Close();
-                }
+                if (thenCloseAll) CloseAll();
                 return true;
             });
+        }
+
+        static void CloseAll()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToArray()) open.Close();
         }
 
         // Reads the next message box shown and answers it.
