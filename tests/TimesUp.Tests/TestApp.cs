@@ -80,13 +80,14 @@ namespace TimesUp.Tests
         {
             failure = null;
             When<T>(script, true);
-            // A window that nothing answers would hang the run: after a minute every window is closed.
+            // A window that nothing answers would hang the run: after a minute the windows are closed, the
+            // newest first and a second apart, so that each modal loop ends before the window under it closes.
             Timer limit = new Timer { Interval = 60000 };
             limit.Tick += (s, e) =>
             {
-                limit.Stop();
+                limit.Interval = 1000;
                 failure = failure ?? new TimeoutException("windows left open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
-                CloseAll();
+                Application.OpenForms.Cast<Form>().LastOrDefault()?.Close();
             };
             watchers.Add(limit);
             limit.Start();
