@@ -98,18 +98,34 @@ namespace TimesUp.Tests
             using (TestApp app = new TestApp())
             {
                 app.WriteUsers(TestApp.User("kid", "k", "60", "30"));
-                string refused = null;
+                string refused = null, refusedNew = null, shown = null, asked = null;
                 InManageUsers(app, users =>
                 {
+                    // a new user with no password is refused, and a click on its row still shows it
+                    app.When<NewUser>(dialog =>
+                    {
+                        TestApp.Type(dialog, "txtName", "sam");
+                        TestApp.Press(dialog, "btnOK");
+                    });
+                    app.WhenMessage((text, caption) => refusedNew = text);
+                    TestApp.Press(users, "btnNewUser");
+                    SelectUser(users, "sam");
+                    shown = TestApp.Find<Label>(users, "lblUserDisplayed").Text;
                     SelectUser(users, "kid");
                     TextBox password = TestApp.Find<TextBox>(users, "txtPassword");
                     password.Text = "";
                     TestApp.Invoke(password, "OnKeyPress", new KeyPressEventArgs('\b'));
                     app.WhenMessage((text, caption) => refused = text);
                     TestApp.Press(users, "btnSave");
-                    users.Close();
+                    // the change is still unsaved
+                    app.WhenMessage((text, caption) => asked = text, DialogResult.Yes);
+                    TestApp.Press(users, "btnExit");
                 });
+                Assert.Equal("Empty Password", refusedNew);
+                Assert.Equal("sam", shown);
+                Assert.Null(app.Stored("sam"));
                 Assert.Equal("Empty Password", refused);
+                Assert.Equal("Are you sure you want to exit without saving ? ", asked);
                 Assert.Equal("k", (string)app.Stored("kid").Element("Password"));
             }
         }

@@ -171,7 +171,7 @@ namespace TimesUp
             var namesTable = from User in xmlElement.Descendants("User")
                              where (string)User.Element("Name") == gridUserNames.Rows[index].Cells[0].Value.ToString()
                              select User;
-            if (namesTable.ElementAt(0).Element("Name").Value.Equals("admin"))
+            if (gridUserNames.Rows[index].Cells[0].Value.ToString().Equals("admin"))
             {
                 // admin cannot change allocation,schedule.
                 this.cmbAllocation.Enabled           = false;
@@ -285,8 +285,8 @@ namespace TimesUp
                 MessageBox.Show(msg, Entry.SYSTEMNAME, MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 Entry.Trace("Msg To User: " + msg);
+                bDirty = false;
             }
-            bDirty = false;
             return;
         }
 
