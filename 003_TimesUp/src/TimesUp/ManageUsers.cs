@@ -494,6 +494,7 @@ namespace TimesUp
                 langVal = (Entry.LANG == "HEBREW" ? "2" : "1");
                 objRegistryKey.SetValue("TimesUpLanguage", langVal);
             }
+            objRegistryKey.Close();
         }
 
     
