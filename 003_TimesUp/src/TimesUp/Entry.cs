@@ -147,8 +147,8 @@ namespace TimesUp
             }
             catch (Exception ex)
             {
-                Trace("Crash. EntryPoint:" + ex.Message);
-                Trace("Crash. EntryPoint:" + ex.StackTrace);
+                Trace("Crash. EntryPoint:" + ex.Message, true);
+                Trace("Crash. EntryPoint:" + ex.StackTrace, true);
 
             }
         }
