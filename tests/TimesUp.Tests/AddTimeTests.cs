@@ -11,10 +11,9 @@ namespace TimesUp.Tests
         {
             using (TestApp app = new TestApp())
             {
-                // A bedtime still ahead: before 6 am one before 6, after 6 one before midnight.
-                DateTime until = DateTime.Now.AddHours(1);
-                DateTime latest = DateTime.Today.AddHours(DateTime.Now.Hour < 6 ? 5 : 23).AddMinutes(59);
-                app.WriteUsers(TestApp.User("kid", "k", "60", "30", until: (until < latest ? until : latest).ToString("HH:mm"), last: DateTime.Now));
+                // A bedtime still ahead: before 6 am 5:59, after 6 am 1:00, which belongs to the coming night.
+                string until = DateTime.Now.Hour < 6 ? "05:59" : "01:00";
+                app.WriteUsers(TestApp.User("kid", "k", "60", "30", until: until, last: DateTime.Now));
                 long before = 0, after = 0;
                 DateTime bedtime = DateTime.MinValue;
                 string shown = null;

@@ -826,7 +826,8 @@ namespace TimesUp
                 StartTimeSeconds += (addMins.AddMinutesValue * 60);
                 if (Entry.UNTILTIME != DateTime.MaxValue)
                 {
-                    if ((DateTime.Now.TimeOfDay.Ticks - Entry.UNTILTIME.TimeOfDay.Ticks) >= 0)
+                    // a bedtime before 6 am belongs to the coming night, as in DisconnectDueToBedtime
+                    if ((DateTime.Now.Hour < 6) == (Entry.UNTILTIME.Hour < 6) ? (DateTime.Now.TimeOfDay.Ticks - Entry.UNTILTIME.TimeOfDay.Ticks) >= 0 : DateTime.Now.Hour < 6)
                     {
                         // UNTIL was exceeded for the last 4 minutes or so - it would look weird if you added time now
                         // i.e. you added 60 minutes, and it has not refreshed to show you 1:00:00 for another 100 seconds
