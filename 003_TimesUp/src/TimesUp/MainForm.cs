@@ -917,7 +917,7 @@ namespace TimesUp
         {
             if (EnterAdminPassword())
             {
-                if (XPKillBrowser.Enabled)
+                if (btnDisable.Visible)
                 {
                     btnDisable.Visible = false;
                     btnEnable.Visible = true;
