@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -38,16 +39,21 @@ namespace TimesUp.Tests
                 app.WriteUsers(TestApp.User("kid", "k", "60", "30", last: DateTime.Now));
                 Label user = null;
                 string text = null;
+                long longest = 0;
+                Stopwatch watch = new Stopwatch();
                 app.Start(main =>
                 {
                     TestApp.LogIn(main, "kid", "k");
                     main.StartTimeSeconds = 200;
+                    // the tray animation leaves the window free: a 100 ms timer keeps ticking on time
+                    app.Watch(() => { longest = Math.Max(longest, watch.ElapsedMilliseconds); watch.Restart(); return false; });
                     TestApp.Wait(1500);
                     user = TestApp.Find<Label>(main, "lblUser");
                     text = user.Text;
                 });
                 Assert.Equal("Surfing ending soon", text);
                 Assert.Equal(Color.Red, user.ForeColor);
+                Assert.True(longest < 350, "the window was held for " + longest + " ms");
             }
         }
 

@@ -54,6 +54,7 @@ namespace TimesUp
 
             SetIconRange(new object[2] { Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\hourglass.ico"),Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\stop.ico") });
             m_AnimTimer = new Timer();
+            m_AnimTimer.Interval = 175; // one icon a tick
             m_AnimTimer.Tick += new EventHandler(SysTrayAnimator);
             ToolTip1 = new ToolTip();
 
@@ -82,24 +83,17 @@ namespace TimesUp
         {
             if (bIsTimeOut)
             {
-                int index = 0;
-                while (nTimeOut > 175)
+                if (nTimeOut > 175)
                 {
-                    if (index >= AnimIconList.Length)
-                        index = 0;
-                    notifyIcon1.Icon = AnimIconList[index++];
+                    notifyIcon1.Icon = AnimIconList[nAnimIndex++ % AnimIconList.Length];
                     nTimeOut -= 175;
-                    System.Threading.Thread.Sleep(175);
+                    return;
                 }
                 m_AnimTimer.Stop();
                 bIsTimeOut = false;
                 return;
             }
-            for (int i = 0; i < AnimIconList.Length; i++)
-            {
-                notifyIcon1.Icon = AnimIconList[i];
-                System.Threading.Thread.Sleep(175);
-            }
+            notifyIcon1.Icon = AnimIconList[nAnimIndex++ % AnimIconList.Length];
         }
         public void SetIconRange(object[] IconList)
         {
@@ -153,6 +147,7 @@ namespace TimesUp
         private Font SmallFont;
 
         private int nTimeOut;
+        private int nAnimIndex;
         private bool bIsTimeOut;
 
         private Icon[] AnimIconList;
