@@ -52,11 +52,14 @@ namespace TimesUp
         {
             Entry.Trace("2. CURRENTUSER = " + Entry.CURRENTUSER, false);
 
-            SetIconRange(new object[2] { Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\hourglass.ico"),Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\stop.ico") });
-            m_AnimTimer = new Timer();
-            m_AnimTimer.Interval = 175; // one icon a tick
-            m_AnimTimer.Tick += new EventHandler(SysTrayAnimator);
-            ToolTip1 = new ToolTip();
+            if (m_AnimTimer == null) // Init runs again on Cancel and Exit: the icons, timer and tooltip are made once
+            {
+                SetIconRange(new object[2] { Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\hourglass.ico"),Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\stop.ico") });
+                m_AnimTimer = new Timer();
+                m_AnimTimer.Interval = 175; // one icon a tick
+                m_AnimTimer.Tick += new EventHandler(SysTrayAnimator);
+                ToolTip1 = new ToolTip();
+            }
 
             ClickTrayTimer.Start();
             this.Text = Entry.SYSTEMNAME;
