@@ -801,7 +801,7 @@ namespace TimesUp
             return minsRemaining;
         }
 
-        private void KeyPress(object sender, KeyPressEventArgs e)
+        private void Login_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -890,9 +890,9 @@ namespace TimesUp
                 us.ShowDialog();
             }));
         }
-        private void KeyDown(object sender, KeyEventArgs e)
+        private void Login_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue==13) 
+            if (e.KeyCode == Keys.Enter)
             {
                 btnConfirm_Click(sender, e);
             }
