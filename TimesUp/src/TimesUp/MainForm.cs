@@ -54,7 +54,7 @@ namespace TimesUp
 
             if (m_AnimTimer == null) // Init runs again on Cancel and Exit: the icons, timer and tooltip are made once
             {
-                SetIconRange(new object[2] { Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\hourglass.ico"),Convert.ToString(@System.Windows.Forms.Application.StartupPath + @"\stop.ico") });
+                SetIconRange(new object[2] { Application.StartupPath + @"\hourglass.ico", Application.StartupPath + @"\stop.ico" });
                 m_AnimTimer = new Timer();
                 m_AnimTimer.Interval = 175; // one icon a tick
                 m_AnimTimer.Tick += new EventHandler(SysTrayAnimator);
@@ -86,10 +86,10 @@ namespace TimesUp
         {
             if (bIsTimeOut)
             {
-                if (nTimeOut > 175)
+                if (nTimeOut > m_AnimTimer.Interval)
                 {
                     notifyIcon1.Icon = AnimIconList[nAnimIndex++ % AnimIconList.Length];
-                    nTimeOut -= 175;
+                    nTimeOut -= m_AnimTimer.Interval;
                     return;
                 }
                 m_AnimTimer.Stop();
