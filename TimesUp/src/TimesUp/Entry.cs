@@ -45,7 +45,6 @@ namespace TimesUp
         public static bool TRACEFILE = false; //Trace can write info to temp files  
         public static bool TRACEDIALOG = false; //Trace can popup a dialog for tracing 
 
-        [STAThread]
         public static void AddAccessEveryone(this FileInfo file, FileSystemRights rights, AccessControlType accessType)
         {
             FileSecurity fs = file.GetAccessControl();
