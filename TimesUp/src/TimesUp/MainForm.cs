@@ -456,7 +456,7 @@ namespace TimesUp
                     {
                         KillOpenBrowsers();
                     }
-                btnPause.Text = Entry.LANG == "HEBREW" ? "התחל" : "Start"; btnPause.Enabled = (StartTimeSeconds == 0 ? false : true);
+                btnPause.Text = Entry.LANG == "HEBREW" ? "התחל" : "Start"; btnPause.Enabled = StartTimeSeconds != 0;
                 Entry.Trace("7. DisableInternetConnection end finally",false);
             }
             System.Threading.Thread.Sleep(1000);
@@ -616,7 +616,7 @@ namespace TimesUp
                     if (txtName.Text == xn["Name"].InnerText && txtPassword.Text == xn["Password"].InnerText)
                     {
                         Entry.CURRENTUSER = txtName.Text;
-                        Entry.ISUSERADMIN = txtName.Text == "admin" ? true : false;
+                        Entry.ISUSERADMIN = txtName.Text == "admin";
                         Entry.Trace("************10b. User Confirmed: " + Entry.CURRENTUSER, false);
                         Entry.Trace("************10c. Entry.LASTCONNECTION: " + Entry.LASTCONNECTION + ", LastConnection: " + xn["LastConnection"].InnerText + "*******",false);
                         if (!DateTime.TryParseExact(xn["LastConnection"].InnerText, @"dd-MM-yyyy-H:mm:ss", null, System.Globalization.DateTimeStyles.None, out Entry.LASTCONNECTION))
@@ -631,7 +631,7 @@ namespace TimesUp
 
                         Entry.CURRENTUSERREMAININGMINUTES = GetRemainingTimeInMinutes(xn);
                         xn["Remaining"].InnerText = Entry.CURRENTUSERREMAININGMINUTES.ToString();
-                        xn["LastConnection"].InnerText = DateTime.Now.ToString(@"dd-MM-yyyy-H:mm:ss"); ;
+                        xn["LastConnection"].InnerText = DateTime.Now.ToString(@"dd-MM-yyyy-H:mm:ss");
                         doc.Save(Entry.DATAFILE);
                         CountDownTimer.Stop();
                         DisplayTimer();
