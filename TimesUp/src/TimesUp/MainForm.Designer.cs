@@ -52,7 +52,7 @@ namespace TimesUp
             // CountDownTimer
             // 
             this.CountDownTimer.Interval = 1000;
-            this.CountDownTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.CountDownTimer.Tick += new System.EventHandler(this.CountDownTimer_Tick);
             // 
             // notifyIcon1
             // 

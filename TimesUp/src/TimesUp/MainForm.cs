@@ -237,7 +237,7 @@ namespace TimesUp
                 bPaused = false;
             }
         }
-        private void timer1_Tick(object sender, EventArgs e)
+        private void CountDownTimer_Tick(object sender, EventArgs e)
         {
             string extraMsg = " זמן נותר עבור";
             if (DisconnectDueToBedtime(Entry.UNTILTIME,Entry.LANG == "HEBREW" ? "שעת סיום " : "bedtime at "))
