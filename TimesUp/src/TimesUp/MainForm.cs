@@ -25,8 +25,8 @@ namespace TimesUp
             }
         }
 
-        private long NumTicksInFiveMinutes = DateTime.Now.AddMinutes(5).Ticks - DateTime.Now.Ticks;
-        private long NumTicksIn30Seconds = DateTime.Now.AddSeconds(30).Ticks - DateTime.Now.Ticks;
+        private long NumTicksInFiveMinutes = TimeSpan.FromMinutes(5).Ticks;
+        private long NumTicksIn30Seconds = TimeSpan.FromSeconds(30).Ticks;
         private string InternetClosing = Entry.LANG == "HEBREW" ? "גלישה עומדת להיסגר" : "Surfing ending soon";
         private string BrowserClosed = Entry.LANG == "HEBREW" ? "פסק זמן מנע גלישה" : "Pesek Zman prevented surfing";
         public long StartTimeSeconds = 0;
@@ -200,15 +200,14 @@ namespace TimesUp
             {
                 return;
             }
-            StartTimeSeconds = ((Entry.CURRENTUSERREMAININGMINUTES) * 60);
+            StartTimeSeconds = Entry.CURRENTUSERREMAININGMINUTES * 60;
             txtTimer.Text = ConvertToTime(StartTimeSeconds);
             EnableInternetConnection();
         }
         public string ConvertToTime(long seconds)
         {
             TimeSpan time = TimeSpan.FromSeconds(seconds);
-            string str = string.Format("{0:F0}:{1:D2}:{2:D2}", (int)time.TotalHours, time.Minutes, time.Seconds);
-            return str;
+            return string.Format("{0:F0}:{1:D2}:{2:D2}", (int)time.TotalHours, time.Minutes, time.Seconds);
         }
         private long ConvertSetTime(string theTime)
         {
@@ -249,7 +248,7 @@ namespace TimesUp
                 DisableInternetConnection();
                 return;
             }
-            if ((++MinutePassed) > (60)) // 1 min, saving
+            if (++MinutePassed > 60) // 1 min, saving
             {
                 MinutePassed = 0;
                 SaveRemainingTime();
@@ -301,7 +300,7 @@ namespace TimesUp
                             {
                                 Entry.CURRENTUSERREMAININGMINUTES = Entry.CURRENTUSERALLOCATION;
                                 Entry.LASTCONNECTION = DateTime.Now;
-                                StartTimeSeconds = (Entry.CURRENTUSERREMAININGMINUTES * 60);
+                                StartTimeSeconds = Entry.CURRENTUSERREMAININGMINUTES * 60;
                             }
                             break;
                 default:
