@@ -32,7 +32,7 @@ namespace TimesUp
         //settings
         public static string DATAFOLDER = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TimesUp";
         public static string DATAFILE = DATAFOLDER + @"\ConfigData.xml";
-        public static string CLICKNOTIFYICON = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TimesUp\ClickNotifyIcon.txt";
+        public static string CLICKNOTIFYICON = DATAFOLDER + @"\ClickNotifyIcon.txt";
         public static String LANG;
         public static string SYSTEMNAME;
         public static string OSNAME = "Windows XP";
