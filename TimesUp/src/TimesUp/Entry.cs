@@ -185,9 +185,9 @@ namespace TimesUp
 
             switch (Environment.OSVersion.Platform)
             {
-                case PlatformID.Win32S:///PlatformID.Win32S
+                case PlatformID.Win32S:
                     return ("Windows 3.1");
-                case PlatformID.Win32Windows://PlatformID.Win32Windows
+                case PlatformID.Win32Windows:
                     // On the Win32Windows platform, only the minor version tells these releases
                     // apart: 0, 10 and 90.
                     int minorver = Environment.OSVersion.Version.Minor;
@@ -208,7 +208,7 @@ namespace TimesUp
                             return ("Windows ME");
                     }
                     break;
-                case PlatformID.Win32NT://PlatformID.Win32NT
+                case PlatformID.Win32NT:
                     // On NT, the major version is read first. Major 5 and 6 are then split further
                     // by the minor version.
                     int majorver = Environment.OSVersion.Version.Major;
@@ -244,9 +244,9 @@ namespace TimesUp
                             break;
                     }
                     break;
-                case PlatformID.WinCE://PlatformID.WinCE
+                case PlatformID.WinCE:
                     return ("Windows CE");
-                case PlatformID.Unix://PlatformID.Unix
+                case PlatformID.Unix:
                     return ("Unix");
             }
 
