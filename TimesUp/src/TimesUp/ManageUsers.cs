@@ -287,7 +287,6 @@ namespace TimesUp
                 Entry.Trace("Msg To User: " + msg);
                 bDirty = false;
             }
-            return;
         }
 
         private bool SaveUsersDetails()
@@ -317,9 +316,9 @@ namespace TimesUp
                                 user["Password"].InnerText      = this.txtPassword.Text;
                                 user["Schedule"].InnerText      = this.cmbSchedule.SelectedItem.ToString();
                                 int mins=-1;
-                                int.TryParse((user["Allocation"].InnerText),out mins);
+                                int.TryParse(user["Allocation"].InnerText, out mins);
                                 int iRemain=-1;
-                                int.TryParse((user["Remaining"].InnerText), out iRemain);
+                                int.TryParse(user["Remaining"].InnerText, out iRemain);
                                 user["Allocation"].InnerText    = this.cmbAllocation.SelectedItem.ToString();
                                 int newMins = -1;
                                 int.TryParse(this.cmbAllocation.SelectedItem.ToString(), out newMins);
@@ -341,8 +340,6 @@ namespace TimesUp
                 if(this.chkUntil.Checked)
                 {
                     Until = this.cmbLimitHours.SelectedItem.ToString() + ":" + this.cmbLimitMinutes.SelectedItem.ToString();
-                }else{
-                    Until = "";
                 }
 
                 XmlDocumentFragment fragNewUser = xmlDoc.CreateDocumentFragment();
