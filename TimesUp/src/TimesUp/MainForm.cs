@@ -145,7 +145,7 @@ namespace TimesUp
                 m_AnimTimer.Start();
             }
         }
-        private Timer m_AnimTimer = default(Timer);
+        private Timer m_AnimTimer;
         private Font NormalFont;
         private Font SmallFont;
 
